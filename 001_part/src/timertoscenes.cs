@@ -15,11 +15,12 @@ public class timertoscenes : MonoBehaviour {
 	
 	}
 
-	/// <summary>
-	/// Start goes straight to LoadingSceneToMainMenu whatever titletoby and bytomain hold.
-	/// </summary>
 	void Start () {
 	
+		if(titletoby == true)
+		StartCoroutine("TitleToBy");
+		
+		if(bytomain == true)
 		ByToMain();
 
 	}
