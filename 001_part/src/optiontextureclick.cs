@@ -26,26 +26,21 @@ public class optiontextureclick : MonoBehaviour {
 			if ( optionsTexture.HitTest ( touch.position ) ){
 
 				camerapause.camera.active = true;
+				camera3d.camera.active = false;
 			
 			}
-				camera3d.camera.active = false;
 			
 		}
 
 
 
 				
-		// With no touches the method ends here, so the t key is read only while a finger is down.
-		if (Input.touchCount == 0)
-			return;
-			
-			
 			if ( Input.GetKey( "t" ) ){
 
 			camerapause.camera.active = true;
+				camera3d.camera.active = false;
 			
 			}
-				camera3d.camera.active = false;
 
 	}
 	

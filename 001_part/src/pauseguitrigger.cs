@@ -39,13 +39,13 @@ public class pauseguitrigger : MonoBehaviour {
 				
 				mobilebuttons.active = false;
 				
-			}
-			
 			leveltittle.active = false;
 			pausebuttons.active = true;
 			// A timeScale of 0 stops physics and motion scaled by deltaTime, but Update still
 			// runs.
 			Time.timeScale = 0;
+			
+			}
 			
 		}
 

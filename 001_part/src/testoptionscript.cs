@@ -29,11 +29,12 @@ public class testoptionscript : MonoBehaviour {
     // begins.
     if (Input.touchCount > 0)
         if (Input.GetTouch(0).phase == TouchPhase.Began)
-            if (guiTexture.HitTest(Input.GetTouch(0).position))
+            if (guiTexture.HitTest(Input.GetTouch(0).position)) {
                 gamecamera.camera.active = false;    
 			
 			pausecamera.camera.active = true;
 			mobilebuttons.active = false;
+            }
 	}
 
 	void Main () {
