@@ -4,10 +4,15 @@ public class SuccessPanel : MonoBehaviour
 {
     private static SuccessPanel _instance;
 
+    void Awake()
+    {
+        _instance = this;
+    }
+
     public static SuccessPanel GetInstance()
     {
-        // _instance is assigned only here, so the first call creates an empty new GameObject
-        // carrying this panel.
+        // With no panel in the scene, the first call creates an empty new GameObject carrying
+        // this panel.
         if (_instance == null)
         {
             GameObject go = new GameObject("SuccessPanel");

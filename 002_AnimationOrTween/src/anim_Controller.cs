@@ -26,10 +26,10 @@ public class anim_Controller : MonoBehaviour
 	}
 	
 	public void  DoAddTween (){
-		PlayAnim(false);
+		PlayAnim(true);
 	}
 	public void  DoMinuTween (){
-		PlayAnim(true);
+		PlayAnim(false);
 	}
 	void  PlayAnim ( bool isAdd  = true){
 		// With the infinite pref at 1, neither marker is shown or moved.
