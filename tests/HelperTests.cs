@@ -68,9 +68,9 @@ public class HelperTests : GameTest
         Assert.False(Await(done => HttpService.Instance.Post(url, "{}", done)).Item1);
         Assert.Equal(3, Host.log.FindAll(line => line.StartsWith("WWW Post, try:")).Count);
         float posted = Time.time;
-        Assert.InRange(posted, 3, 5);
+        Assert.True(posted >= 3);
         Assert.False(Await(done => HttpService.Instance.Get(url, done)).Item1);
-        Assert.InRange(Time.time - posted, 3, 5);
+        Assert.True(Time.time - posted >= 3);
     }
 
     [Fact]

@@ -63,7 +63,7 @@ public class LevelTests : GameTest
         Host.Touch(new Vector2(50, 50), TouchPhase.Canceled);
         Host.Frame();
         Assert.Equal((true, false), (click.camera3d.active, click.camerapause.active));
-        foreach (System.Action input in new System.Action[] { () => Host.Touch(new Vector2(50, 50)), () => Host.Key("t"), () => Host.Click(Vector3.zero) })
+        foreach (System.Action input in new System.Action[] { () => Host.Touch(new Vector2(50, 50)), () => Host.Key("t"), () => Host.Click(new Vector3(0, 0)) })
         {
             click.camera3d.active = true;
             click.camerapause.active = false;
@@ -127,7 +127,7 @@ public class LevelTests : GameTest
     {
         var menu = PauseMenu();
         AudioListener.volume = 0;
-        Host.Click(Vector3.zero);
+        Host.Click(new Vector3(0, 0));
         Host.Frame();
         Assert.False(menu);
         Assert.Equal("Level1", Application.loadedLevelName);
@@ -154,7 +154,7 @@ public class LevelTests : GameTest
         var controller = Make<pausemenucontroller>();
         Button("restartbutton", 0);
         Host.Frame();
-        Host.Click(Vector3.zero);
+        Host.Click(new Vector3(0, 0));
         Host.Frame();
         Assert.False(controller);
         Assert.Equal("Level1", Application.loadedLevelName);
@@ -185,7 +185,7 @@ public class LevelTests : GameTest
             controller.mainmenu = Texture();
             Host.Frame();
             if (click == 0) Host.Touch(new Vector2(50, 50));
-            else Host.Click(Vector3.zero);
+            else Host.Click(new Vector3(0, 0));
             Host.Frame();
             Assert.False(controller);
             Assert.Equal("main", Application.loadedLevelName);
@@ -199,7 +199,7 @@ public class LevelTests : GameTest
         Make<selectorsBackToMain>();
         Button("pausemainmenubutton", 0);
         Host.Frame();
-        Host.Click(Vector3.zero);
+        Host.Click(new Vector3(0, 0));
         Host.Frame();
         Assert.Equal("tomain", Application.loadedLevelName);
     }
