@@ -113,9 +113,12 @@ public class LevelTests : GameTest
     public void PauseMenuResumeAndMainMenuButtons()
     {
         var menu = PauseMenu();
-        menu.body.isKinematic = true;
-        Host.Click(new Vector3(40, 0));
+        menu.forPause = true;
+        Time.timeScale = 0;
         Host.Frame();
+        Assert.Equal((100f, true), (menu.body.drag, menu.body.isKinematic));
+        Host.Click(new Vector3(40, 0));
+        Host.Frame(2);
         Assert.Equal((2f, false, true, false), (menu.body.drag, menu.body.isKinematic, menu.mobilebuttons.active, menu.pausemenuforhidden.active));
         Host.Click(new Vector3(20, 0));
         Host.Frame();
@@ -131,11 +134,11 @@ public class LevelTests : GameTest
         Host.Frame();
         Assert.False(menu);
         Assert.Equal("Level1", Application.loadedLevelName);
-        Assert.Equal((100f, true, false), (AudioListener.volume, menu.loadingtext.active, menu.pausemenuforhidden.active));
+        Assert.Equal((1f, true, false), (AudioListener.volume, menu.loadingtext.active, menu.pausemenuforhidden.active));
     }
 
     [Fact]
-    public void PauseAndCrashFlagsApplyOnEachPhysicsStep()
+    public void PauseAndCrashFlagsApplyOnEachFrame()
     {
         var menu = PauseMenu();
         menu.forPause = true;
@@ -199,6 +202,7 @@ public class LevelTests : GameTest
         Make<selectorsBackToMain>();
         Button("pausemainmenubutton", 0);
         Host.Frame();
+        Time.timeScale = 0;
         Host.Click(new Vector3(0, 0));
         Host.Frame();
         Assert.Equal("tomain", Application.loadedLevelName);
@@ -333,6 +337,8 @@ public class LevelTests : GameTest
     {
         Make<MainLevel>();
         Host.Frame();
-        Assert.True(Logged("GUI.Button (x:640, y:360, width:200, height:50) UnityEngine.Touch[]"));
+        Host.Touch(new Vector2(50, 50));
+        Host.Frame();
+        Assert.True(Logged("GUI.Button (x:640, y:360, width:200, height:50) 1"));
     }
 }

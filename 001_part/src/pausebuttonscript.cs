@@ -35,16 +35,16 @@ public class pausebuttonscript : MonoBehaviour {
 	
 	}
 
-	void Update () {
+	void FixedUpdate () {
 	
 	
 	}
 	
-	void  FixedUpdate (){
+	void  Update (){
 		       
-		// Both flags are applied again on every physics step, so they override what the buttons
-		// below set.
-		if(forPause){
+		// Both flags are applied again on every frame; the pause hold only while the pause menu
+		// shows, so resume lasts.
+		if(forPause && pausemenuforhidden.active){
 		
 			body.rigidbody.drag = 100;
 			body.rigidbody.isKinematic = true; 
@@ -75,7 +75,7 @@ public class pausebuttonscript : MonoBehaviour {
 					{
 					rearwheel.rigidbody.freezeRotation = false;
 					MadLevelManager.MadLevel.ReloadCurrent();
-					AudioListener.volume = 100;
+					AudioListener.volume = 1;
 					loadingtext.active = true;
 					pausemenuforhidden.active = false;
 					}

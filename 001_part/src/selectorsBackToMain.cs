@@ -14,11 +14,11 @@ public class selectorsBackToMain : MonoBehaviour {
 	
 	}
 
-	void Update () {
+	void FixedUpdate () {
 	
 	}
 	
-	void  FixedUpdate (){
+	void  Update (){
 		
 		
 		if(Input.GetMouseButtonDown(0))

@@ -12,7 +12,7 @@ public class MainLevel : MonoBehaviour {
 
     void OnGUI()
     {
-        GUI.Button(new Rect(Screen.width / 2, Screen.height / 2, 200, 50), Input.touches.ToString());
+        GUI.Button(new Rect(Screen.width / 2, Screen.height / 2, 200, 50), Input.touches.Length.ToString());
     }
 
 }
