@@ -336,7 +336,6 @@ public class LevelTests : GameTest
     public void TouchOverlayAsksForAButtonAtTheCentre()
     {
         Make<MainLevel>();
-        Host.Frame();
         Host.Touch(new Vector2(50, 50));
         Host.Frame();
         Assert.True(Logged("GUI.Button (x:640, y:360, width:200, height:50) 1"));
