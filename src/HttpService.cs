@@ -83,16 +83,16 @@ public class HttpService : MonoBehaviour {
 	
 	IEnumerator DoGet(string url,System.Action<bool,string> callback)
 	{
-		bool sucess = false;
+		bool success = false;
 		int tries = 0;
 		WWW www = null;
-		while(!sucess && tries<3)
+		while(!success && tries<3)
 		{
 			www = new WWW(url);
 			yield return www;
 			if(www.error == null)
 			{
-				sucess = true;
+				success = true;
 			}
 			else
 			{
@@ -100,7 +100,7 @@ public class HttpService : MonoBehaviour {
 			}
 			tries++;
 		}
-		callback(sucess,www.text);
+		callback(success,www.text);
 	}
 	
 	

@@ -32,7 +32,7 @@ public class restart : MonoBehaviour
     /// True only when "failCount" holds "scene-count" for the current scene with a count of at
     /// least 2, e.g. "level3-2".
     /// </summary>
-    bool func()
+    bool FailedTwiceInThisLevel()
     {
         string oriStr = PlayerPrefs.GetString("failCount", string.Empty);
         if (oriStr == string.Empty) 
