@@ -67,36 +67,31 @@ public class BuyIentensManager : MonoBehaviour {
     //商店中购买：6元：
     public void OnClickBuyInShopBy_SixYuan()
     {
-        EnumPayInfo.PayType type = EnumPayInfo.PayType.PayType_Six;
-        InAppPayments.GetInstance().RequestPurchase(type);
+        InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.PayType_Six);
         ShopPanel.SetActive(false);
     }
     //商店中购买：10元：
     public void OnClickBuyInShopBy_TenYuan()
     {
-        EnumPayInfo.PayType type = EnumPayInfo.PayType.PayType_Ten;
-        InAppPayments.GetInstance().RequestPurchase(type);
+        InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.PayType_Ten);
         ShopPanel.SetActive(false);
     }
     //商店中购买：20元：
     public void OnClickBuyInShopBy_TwentyYuan()
     {
-        EnumPayInfo.PayType type = EnumPayInfo.PayType.PayType_Thirty;
-        InAppPayments.GetInstance().RequestPurchase(type);
+        InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.PayType_Thirty);
         ShopPanel.SetActive(false);
     }
 
     //点击关卡跳过按钮：
     public void OnClickBuy_JumpLevel()
     {
-        EnumPayInfo.PayType type = EnumPayInfo.PayType.PayType_Twenty;
-        InAppPayments.GetInstance().RequestPurchase(type);
+        InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.PayType_Twenty);
     }
     //原地复活：
     public void OnClickBuy_Revevie()
     {
-        EnumPayInfo.PayType type = EnumPayInfo.PayType.ReVive;
-        InAppPayments.GetInstance().RequestPurchase(type);
+        InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.ReVive);
         Debug.Log("两元复活！");
     }
 	//体力不够点击关闭按钮：

@@ -86,8 +86,6 @@ public class InAppPayments : MonoBehaviour
         AndroidManager.GetInstance().ShowDebug("GetJavaResult........NoIntents:" + NoIntents);
         string[] strResultes = strJavaResulte.Split('|');
 
-        string payPrice = strResultes[1];
-
         EnumPayInfo.PayResultType resultType = (EnumPayInfo.PayResultType)Enum.Parse(typeof(EnumPayInfo.PayResultType), strResultes[0]);
         EnumPayInfo.PaySimType simType = (EnumPayInfo.PaySimType)Enum.Parse(typeof(EnumPayInfo.PaySimType), strResultes[2]);
         ResultPurchase(resultType, simType); //1是支付成功

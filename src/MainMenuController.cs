@@ -16,8 +16,7 @@ public class MainMenuController : MonoBehaviour {
     void Awake()
     {
         Debug.Log(isMusic);
-        int Musics = AndroidManager.GetInstance().IsMusicEnable();
-        if (Musics == 1)
+        if (AndroidManager.GetInstance().IsMusicEnable() == 1)
         {
             if (isMusic == true)
                 isMusic = true;
@@ -60,10 +59,9 @@ public class MainMenuController : MonoBehaviour {
         if (isAbout)
             return;
         //需要把原来存储的数据全部置为0
-        string opationStr = "snow";
         for (int i = 1; i <20;i++ )
         {
-            PlayerPrefs.SetInt(opationStr + i.ToString(), 0);
+            PlayerPrefs.SetInt("snow" + i.ToString(), 0);
         }
         Application.LoadLevel("LoadingSceneToMap");
    	    MadLevelManager.MadLevel.LoadLevelByName(levelToLoad);
